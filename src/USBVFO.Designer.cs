@@ -950,7 +950,7 @@ namespace USB_VFO_Controller
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label FreqBox;
+        public System.Windows.Forms.Label FreqBox;
         private System.Windows.Forms.HScrollBar FreqScroll;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox Coverage;

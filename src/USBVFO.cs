@@ -1315,7 +1315,11 @@ namespace USB_VFO_Controller
 
         private void tRANSMITOFFToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            // What the Transmit button does when it switches off.
+            txLED.Active = false;
+            ByteSent.Text = "000000007C";
+            outString = ByteSent.Text;
+            sendData();
         }
 
         private void TXUSBbutton_Click(object sender, EventArgs e)

@@ -41,8 +41,7 @@ namespace USB_VFO_Controller.Tests
                 if (main == null)
                     return;
                 timer.Stop();
-                StatusStrip status = main.Controls.OfType<StatusStrip>().Single();
-                AppDomain.CurrentDomain.SetData("seen", new[] { main.Text, main.FreqBox.Text, status.Items[0].Text }
+                AppDomain.CurrentDomain.SetData("seen", new[] { main.Text, main.FreqBox.Text, Status(main) }
                     .Concat(Frames(main).Take(3)).ToArray());
                 main.Close();
             };

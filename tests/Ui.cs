@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using USB_VFO_Controller.Properties;
 using Xunit;
@@ -52,9 +53,15 @@ namespace USB_VFO_Controller.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        protected static string Status(USBVFO main)
+        {
+            return Find<StatusStrip>(main, "DDSstatus").Items[0].Text;
+        }
+
         protected static ToolStripMenuItem Menu(USBVFO main, string name)
         {
-            return (ToolStripMenuItem)main.MainMenuStrip.Items.Find(name, true).Single();
+            // Mono's ToolStripItemCollection.Find leaves the drop-down items out: the designer's field.
+            return (ToolStripMenuItem)typeof(USBVFO).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         }
 
         /// <summary>The frames in the sent-data list, without the "Sent " lines.</summary>
