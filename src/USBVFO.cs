@@ -375,10 +375,7 @@ namespace USB_VFO_Controller
             }
             else
             {
-                // This lists usbRetData, not the data argument; bytes left over from an earlier,
-                // longer reply stay in the shared buffer.
-                USBRxDlistBox.Items.Add(
-                    ByteArrayToHexString(usbRetData));
+                USBRxDlistBox.Items.Add(data);
                 USBRxDlistBox.SelectedIndex = USBRxDlistBox.Items.Count - 1;
 
                 // 0xFF marks no EEPROM data; each reply resets it, and only a 7D reply sets a real

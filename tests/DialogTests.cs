@@ -7,16 +7,6 @@ namespace USB_VFO_Controller.Tests
 {
     public class DialogTests : Ui
     {
-        static void ChooseDDS(USBVFO main, string item, int clock, int mult, string button)
-        {
-            WithDialog<ConfigDDS>(() => Menu(main, item).PerformClick(), dialog =>
-            {
-                Find<ComboBox>(dialog, "DDSClkcomboBox").SelectedIndex = clock;
-                Find<ComboBox>(dialog, "DDSMultcomboBox").SelectedIndex = mult;
-                Find<Button>(dialog, button).PerformClick();
-            });
-        }
-
         [Fact]
         public void ConfigDDSInitialisesTheChosenDDSAndTunesIt()
         {

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using USB_VFO_Controller.Properties;
 using Xunit;
@@ -75,18 +76,65 @@ namespace USB_VFO_Controller.Tests
             return Frames(main).Last();
         }
 
+        protected static string[] Received(USBVFO main)
+        {
+            return main.USBRxDlistBox.Items.Cast<string>().ToArray();
+        }
+
+        /// <summary>Clicks a control as the mouse does (a check box or radio button toggles).</summary>
+        protected static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Types text into a box and leaves it.</summary>
+        protected static void Type(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        protected static void WaitFor(Func<bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        protected static void ChooseDDS(USBVFO main, string item, int clock, int mult, string button)
+        {
+            WithDialog<ConfigDDS>(() => Menu(main, item).PerformClick(), dialog =>
+            {
+                Find<ComboBox>(dialog, "DDSClkcomboBox").SelectedIndex = clock;
+                Find<ComboBox>(dialog, "DDSMultcomboBox").SelectedIndex = mult;
+                Find<Button>(dialog, button).PerformClick();
+            });
+        }
+
+        /// <summary>Runs open, which shows a message box, and closes the box.</summary>
+        protected static void Dismiss(Action open)
+        {
+            bool shown = false;
+            WithDialog<Form>(open, box => shown = true, form => form.GetType().Name == "MessageBoxForm");
+            Assert.True(shown, "no message box");
+        }
+
         /// <summary>
         /// Runs open, which shows a modal dialog of type T, and acts on that dialog from the
-        /// dialog's own message loop; act is expected to close it.
+        /// dialog's own message loop; the dialog is closed after act if act leaves it open.
         /// </summary>
-        protected static void WithDialog<T>(Action open, Action<T> act) where T : Form
+        protected static void WithDialog<T>(Action open, Action<T> act, Func<T, bool> which = null) where T : Form
         {
             Exception failure = null;
-            using (Timer timer = new Timer { Interval = 50 })
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && (which == null || which(form)));
                     if (dialog == null)
                         return;
                     timer.Stop();
