@@ -141,14 +141,12 @@ namespace USB_VFO_Controller
         private System.Windows.Forms.Button TxEnClosebutton;
 
         /// <summary>
-        /// Setting Checked from the device state fires CheckedChanged, so the dirty flags must be
-        /// cleared again after these assignments if updates should only follow user edits.
+        /// Setting Checked from the device state fires CheckedChanged, so the dirty flags are
+        /// cleared after these assignments: updates follow user edits only.
         /// </summary>
         public TXEnablesForm()
         {
             InitializeComponent();
-            TXHWupd = 0;
-            TXSERupd = 0;
             // Bit 16 of Board_state gates the hardware key pins.
             if ((USBVFO.Board_state & 16) == 16)
             {
@@ -175,6 +173,8 @@ namespace USB_VFO_Controller
             {
                 TxSerialcheckBox.Checked = false;
             }
+            TXHWupd = 0;
+            TXSERupd = 0;
         }
 
         private void TxHwcheckBox_CheckedChanged(object sender, System.EventArgs e)

@@ -81,17 +81,31 @@ namespace USB_VFO_Controller.Tests
             return main.USBRxDlistBox.Items.Cast<string>().ToArray();
         }
 
+        /// <summary>Raises a control's event as the user's action does, through its On... method.</summary>
+        protected static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
         /// <summary>Clicks a control as the mouse does (a check box or radio button toggles).</summary>
         protected static void Click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            Raise(control, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Types text into a box and leaves it.</summary>
         protected static void Type(TextBox box, string text)
         {
             box.Text = text;
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            Raise(box, "OnLeave", EventArgs.Empty);
+        }
+
+        /// <summary>Moves a slider as dragging it does.</summary>
+        protected static void Slide(TrackBar bar, int value)
+        {
+            bar.Value = value;
+            Raise(bar, "OnScroll", EventArgs.Empty);
         }
 
         protected static void WaitFor(Func<bool> done)
