@@ -27,7 +27,8 @@ namespace USB_VFO_Controller.Tests
             // Without it the program's SerialPort.Open fails, and shows a message box.
             if (!(Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyline.so"))
                 throw new InvalidOperationException("run the tests with LD_PRELOAD=.../stubs/ptyline/ptyline.so");
-            File.Delete(Port);
+            if (File.Exists(Port))
+                throw new InvalidOperationException(Port + " is taken");
             string board = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Board.exe");
             socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + Port + ",raw,echo=0 \"EXEC:mono " + board + "\"")
             {
@@ -73,10 +74,9 @@ namespace USB_VFO_Controller.Tests
             stopping = true;
             if (events != null)
                 events.Join();
-            if (!socat.HasExited)
-                socat.Kill();
+            // On SIGTERM socat removes its link and ends the board.
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
             socat.WaitForExit();
-            File.Delete(Port);
             if (failure != null)
                 throw failure;
         }

@@ -104,15 +104,19 @@ namespace USB_VFO_Controller.Tests
         }
 
         [Fact]
-        public void TransmitShowsTheBoardsTransmitState()
+        public void TransmitKeysTheBoardAndShowsItsState()
         {
             using (BoardLine board = new BoardLine())
             {
                 USBVFO main = Connected(board);
                 Label state = Find<Label>(main, "RTBoxlabel");
                 Find<Button>(main, "TXUSBbutton").PerformClick();
+                Assert.Equal("AA5500007C", LastFrame(main));
+                Assert.True(Find<Led>(main, "txLED").Active);
                 WaitFor(() => state.Text == "TX-U");
                 Find<Button>(main, "TXUSBbutton").PerformClick();
+                Assert.Equal("000000007C", LastFrame(main));
+                Assert.False(Find<Led>(main, "txLED").Active);
                 WaitFor(() => state.Text == " RX ");
                 Assert.Equal(new[] { "AA 00 00 00 7C ", "00 00 00 00 7C " }, Received(main));
             }

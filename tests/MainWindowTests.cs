@@ -164,19 +164,6 @@ namespace USB_VFO_Controller.Tests
         }
 
         [Fact]
-        public void TheTransmitButtonKeysAndUnkeys()
-        {
-            USBVFO main = Start();
-            Button transmit = Find<Button>(main, "TXUSBbutton");
-            transmit.PerformClick();
-            Assert.Equal("AA5500007C", LastFrame(main));
-            Assert.True(Find<Led>(main, "txLED").Active);
-            transmit.PerformClick();
-            Assert.Equal("000000007C", LastFrame(main));
-            Assert.False(Find<Led>(main, "txLED").Active);
-        }
-
-        [Fact]
         public void DebugModeGrowsTheWindowToShowTheListsAndShrinksIt()
         {
             USBVFO main = Start();
