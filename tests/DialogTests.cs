@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using TH.WinComponents;
 using USB_VFO_Controller.Properties;
@@ -12,21 +13,11 @@ namespace USB_VFO_Controller.Tests
         {
             USBVFO main = Start();
             ChooseDDS(main, "aD9851DDS60ToolStripMenuItem", 2, 5, "DDSOKbutton");
-            string[] frames = Frames(main);
-            Assert.Equal(new[] { "0600000081", "09F49F4902" }, new[] { frames[frames.Length - 2], frames[frames.Length - 1] });
+            Assert.Equal(new[] { "0600000081", "09F49F4902" }, Frames(main).Skip(Frames(main).Length - 2));
             Assert.Equal("DDS 60; Clock: 30, Mult: 6", Status(main));
             Assert.True(Menu(main, "aD9851DDS60ToolStripMenuItem").Checked);
             Assert.Equal(new object[] { 2, 5, "81", "DDS 60; Clock: 30, Mult: 6" }, new object[] { Settings.Default.GlobalClk,
                 Settings.Default.GlobalMult, Settings.Default.GlobalControlWord, Settings.Default.GlobalDDSDescr });
-        }
-
-        [Fact]
-        public void TheAD995xInitWordCarriesTheMultiplierAboveBitTwo()
-        {
-            USBVFO main = Start();
-            ChooseDDS(main, "aD9951ToolStripMenuItem", 2, 5, "DDSOKbutton");
-            Assert.Contains("3400000083", Frames(main));
-            Assert.True(Find<GroupBox>(main, "AttengroupBox").Visible);
         }
 
         [Fact]

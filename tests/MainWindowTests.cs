@@ -83,7 +83,9 @@ namespace USB_VFO_Controller.Tests
             USBVFO main = Start();
             GroupBox attenuation = Find<GroupBox>(main, "AttengroupBox");
             Assert.False(attenuation.Visible);
-            ChooseDDS(main, "aD9951ToolStripMenuItem", 6, 0, "DDSOKbutton");
+            ChooseDDS(main, "aD9951ToolStripMenuItem", 2, 5, "DDSOKbutton");
+            // The AD995x init word carries the multiplier above bit 2: 6 gives 34.
+            Assert.Contains("3400000083", Frames(main));
             Assert.True(attenuation.Visible);
             Slide(Find<TrackBar>(main, "AttenBar"), 63);
             Assert.Equal(new[] { "31.5 dB", "3F0000007F" }, new[] { Find<Label>(main, "AttenLabel").Text, LastFrame(main) });
