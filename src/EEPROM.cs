@@ -215,6 +215,9 @@ namespace USB_VFO_Controller
         public EEPROM()
         {
             InitializeComponent();
+            // The address and data shown are the ones sent until the user changes them.
+            USBVFO.eepromAdr = System.Convert.ToByte(EEADRtextBox.Text, 16);
+            USBVFO.eepromWdata = System.Convert.ToByte(EEWRDtextBox.Text, 16);
             if ((USBVFO.Board_state & 1) == 1)
             {
                 EEPWRITEcheckBox.Checked = true;
@@ -323,14 +326,30 @@ namespace USB_VFO_Controller
 
         private void EEWRDtextBox_Leave(object sender, System.EventArgs e)
         {
-            // Convert.ToInt16 throws FormatException on text that is empty or not hex. Values
-            // wider than two hex digits lengthen the command.
-            USBVFO.eepromWdata = System.Convert.ToInt16(EEWRDtextBox.Text, 16);
+            // Text that is empty, not hex or wider than one byte is refused, and the box shows the
+            // byte in use again.
+            byte data;
+            if (byte.TryParse(EEWRDtextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out data))
+            {
+                USBVFO.eepromWdata = data;
+            }
+            else
+            {
+                EEWRDtextBox.Text = USBVFO.eepromWdata.ToString("X");
+            }
         }
 
         private void EEADRtextBox_Leave(object sender, System.EventArgs e)
         {
-            USBVFO.eepromAdr = System.Convert.ToInt16(EEADRtextBox.Text, 16);
+            byte address;
+            if (byte.TryParse(EEADRtextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out address))
+            {
+                USBVFO.eepromAdr = address;
+            }
+            else
+            {
+                EEADRtextBox.Text = USBVFO.eepromAdr.ToString("X");
+            }
         }
 
         private void EEClosebutton_Click(object sender, System.EventArgs e)
@@ -340,6 +359,8 @@ namespace USB_VFO_Controller
             // its state on opening.
             if ((EPWRsave & 128) == 128)
             {
+                // The mark is cleared, so that EEPROM_FormClosing does not send the state again.
+                EPWRsave &= 127;
                 if ((EPWRsave & 1) == 1)
                 {
                     USBVFO.Board_state |= 1;
@@ -376,8 +397,8 @@ namespace USB_VFO_Controller
 
         /// <summary>
         /// Polls every 50 ms, gives up after 32 ticks, about 1.6 s. Once the reply has arrived the
-        /// timer is disabled but tmrcount still increments on that tick. UsbRespState 2 together
-        /// with code 125 means the reply is ready, and resetting the state to 0 consumes it.
+        /// timer is disabled and that tick is not counted. UsbRespState 2 together with code 125
+        /// means the reply is ready, and resetting the state to 0 consumes it.
         /// </summary>
         private void timer1_Tick(object sender, System.EventArgs e)
         {
@@ -386,6 +407,7 @@ namespace USB_VFO_Controller
                 USBVFO.UsbRespState = 0;
                 EERDDTAtextBox.Text = System.Convert.ToString(USBVFO.eepromRdata, 16);
                 EERDtimer.Enabled = false;
+                return;
             }
             tmrcount++;
             if (tmrcount == 32)
@@ -397,6 +419,11 @@ namespace USB_VFO_Controller
 
         private void EEPROM_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // Closing by the window's title bar puts the write-enable state back as CLOSE does.
+            if ((EPWRsave & 128) == 128)
+            {
+                EEClosebutton_Click(sender, e);
+            }
         }
     }
 }

@@ -30,8 +30,14 @@ namespace USB_VFO_Controller.Tests
                 Type(Find<TextBox>(dialog, "EEADRtextBox"), "1A");
                 Dismiss(() => Find<Button>(dialog, "EERDbutton").PerformClick());
                 Assert.Equal("001a00007D", LastFrame(main));
+                // The data box's FF is the data written until the user changes it.
                 Type(Find<TextBox>(dialog, "EEADRtextBox"), "5");
-                Type(Find<TextBox>(dialog, "EEWRDtextBox"), "FF");
+                Dismiss(() => Find<Button>(dialog, "EEWrbutton").PerformClick());
+                Assert.Equal("0205ff007D", LastFrame(main));
+                // An entry that is empty, not hex or wider than a byte is refused.
+                Type(Find<TextBox>(dialog, "EEADRtextBox"), "");
+                Type(Find<TextBox>(dialog, "EEWRDtextBox"), "1FF");
+                Assert.Equal(new[] { "5", "FF" }, new[] { Find<TextBox>(dialog, "EEADRtextBox").Text, Find<TextBox>(dialog, "EEWRDtextBox").Text });
                 Dismiss(() => Find<Button>(dialog, "EEWrbutton").PerformClick());
                 Assert.Equal("0205ff007D", LastFrame(main));
                 Click(Find<CheckBox>(dialog, "EEPWRITEcheckBox"));
@@ -39,6 +45,10 @@ namespace USB_VFO_Controller.Tests
                 Find<Button>(dialog, "EEClosebutton").PerformClick();
             });
             Assert.Equal("40000000FD", LastFrame(main));
+            // The window's own close puts the write-enable state back too.
+            WithDialog<EEPROM>(() => Menu(main, "eEPROMToolStripMenuItem").PerformClick(), dialog =>
+                Click(Find<CheckBox>(dialog, "EEPWRITEcheckBox")));
+            Assert.Equal(new[] { "41000000FD", "40000000FD" }, Frames(main).Skip(Frames(main).Length - 2));
         }
 
         [Fact]
