@@ -90,11 +90,21 @@ namespace USB_VFO_Controller
         private void SampleRatetextBox1_Leave(object sender, EventArgs e)
         {
             // Runs only when focus leaves the box; a value typed and never left is not picked up.
-            SampleRate = Convert.ToInt16(SampleRatetextBox1.Text);
+            // Text that is no number, or beyond the rate's 16 bits, is refused, and the box shows
+            // the rate in use again.
+            ushort rate;
+            if (ushort.TryParse(SampleRatetextBox1.Text, out rate))
+                SampleRate = rate;
+            else
+                SampleRatetextBox1.Text = SampleRate.ToString();
         }
         private void ADSeedtextBox_Leave(object sender, EventArgs e)
         {
-            SeqSeed = Convert.ToInt16(ADSeedtextBox.Text);
+            short seed;
+            if (short.TryParse(ADSeedtextBox.Text, out seed))
+                SeqSeed = seed;
+            else
+                ADSeedtextBox.Text = SeqSeed.ToString();
         }
         //checkboxes
         private void ADIntlvcheckBox_CheckedChanged(object sender, EventArgs e)

@@ -63,6 +63,13 @@ namespace USB_VFO_Controller.Tests
                 Type(Find<TextBox>(dialog, "SampleRatetextBox1"), "300");
                 Find<Button>(dialog, "ADSetUpdbutton").PerformClick();
                 Assert.Equal("032C0102FE", LastFrame(main));
+                // The rate fills its 16 bits; an entry beyond them or that is no number is refused.
+                Type(Find<TextBox>(dialog, "SampleRatetextBox1"), "40000");
+                Type(Find<TextBox>(dialog, "SampleRatetextBox1"), "65536");
+                Type(Find<TextBox>(dialog, "ADSeedtextBox"), "");
+                Assert.Equal(new[] { "40000", "0" }, new[] { Find<TextBox>(dialog, "SampleRatetextBox1").Text, Find<TextBox>(dialog, "ADSeedtextBox").Text });
+                Find<Button>(dialog, "ADSetUpdbutton").PerformClick();
+                Assert.Equal("03409C02FE", LastFrame(main));
                 Click(Find<RadioButton>(dialog, "ADOFFradioButton"));
                 Find<Button>(dialog, "ADSetUpdbutton").PerformClick();
                 Assert.Equal("00000002FE", LastFrame(main));
