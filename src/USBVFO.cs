@@ -250,15 +250,15 @@ namespace USB_VFO_Controller
                 // four times the word rather than a word for four times the frequency with its own
                 // rounding.
                 ddswork3 *= VFOx;
-                ByteSent.Text = ddswork3.ToString("X");
+                ByteSent.Text = ddswork3.ToString("X6");
 
-                // The two identical checks pad a word of six or seven hex digits up to eight; a
-                // shorter word stays shorter than eight digits.
+                // The word has at least six hex digits, and the two identical checks pad it up to
+                // eight.
                 if (ByteSent.Text.Length < 8) ByteSent.Text = "0" + ByteSent.Text;
                 if (ByteSent.Text.Length < 8) ByteSent.Text = "0" + ByteSent.Text;
-                // A word of ten or eleven digits gets a leading zero and is then cut to its first
+                // A word of nine to eleven digits gets a leading zero and is then cut to its first
                 // eight digits by the next line, so the upper digits are the ones kept.
-                if (ByteSent.Text.Length > 9 & ByteSent.Text.Length < 12) ByteSent.Text = "0" + ByteSent.Text;
+                if (ByteSent.Text.Length > 8 & ByteSent.Text.Length < 12) ByteSent.Text = "0" + ByteSent.Text;
                 if (ByteSent.Text.Length > 9) ByteSent.Text = ByteSent.Text.Substring(0, 8);
                 // The frame is always eight hex digits of data plus a two-digit command byte, five
                 // bytes in all once converted by sendData.

@@ -26,6 +26,10 @@ namespace USB_VFO_Controller.Tests
             bands.SelectedIndex = 1;
             Assert.Equal("3600.000", main.FreqBox.Text);
             Assert.Contains("001FF80102", Frames(main).Skip(Frames(main).Length - 2));
+            // The default clock gives 160 M a word of five hex digits, still sent as eight.
+            bands.SelectedIndex = 0;
+            scroll.Value = 0;
+            Assert.Equal(new[] { "1800.000", "000FFC0002" }, new[] { main.FreqBox.Text, LastFrame(main) });
         }
 
         [Fact]
@@ -75,6 +79,11 @@ namespace USB_VFO_Controller.Tests
             Assert.Equal(new object[] { 4, "00F8A56402" }, new object[] { USBVFO.VFOx, LastFrame(main) });
             Find<RadioButton>(main, "VFOButton1").PerformClick();
             Assert.Equal("003E295902", LastFrame(main));
+            // 4X on 6 m is beyond a 180 MHz DDS clock: a word of nine digits, sent as its upper eight.
+            ChooseDDS(main, "aD9851DDS60ToolStripMenuItem", 2, 5, "DDSOKbutton");
+            Find<ComboBox>(main, "BandList").SelectedIndex = 10;
+            Find<RadioButton>(main, "VFOButton2").PerformClick();
+            Assert.Equal("011C71C702", LastFrame(main));
         }
 
         [Fact]
