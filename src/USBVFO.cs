@@ -1094,8 +1094,8 @@ namespace USB_VFO_Controller
         {
             string devName, comPort;
 
-            // Only ports whose PnP ID contains "USB" are considered; every match is opened in turn
-            // when auto-connect is enabled, since btnConnect_Click toggles the port.
+            // Only ports whose PnP ID contains "USB" are considered; with auto-connect enabled, the
+            // first one that opens is kept.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_SerialPort");  // WMI namespace
             foreach (ManagementObject ComPort in searcher.Get())                // device descriptor in WMI namespace
             {
@@ -1115,11 +1115,11 @@ namespace USB_VFO_Controller
 
                         if (enableUSBautoStart)
                         {
-                            // btnConnect_Click toggles the port, so a second matching USB port in
-                            // this loop closes the one just opened.
                             this.btnConnect_Click(null, null);
                         }
                         IsUSBdetected = true;
+                        // An open port's name cannot change, and btnConnect_Click would close it.
+                        if (USBport.IsOpen) break;
                     }
                 }
             }

@@ -22,19 +22,19 @@ namespace USB_VFO_Controller.Tests
         volatile bool stopping;
         Exception failure;
 
-        public BoardLine()
+        public BoardLine(string port = Port)
         {
             // Without it the program's SerialPort.Open fails, and shows a message box.
             if (!(Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyline.so"))
                 throw new InvalidOperationException("run the tests with LD_PRELOAD=.../stubs/ptyline/ptyline.so");
-            if (File.Exists(Port))
-                throw new InvalidOperationException(Port + " is taken");
+            if (File.Exists(port))
+                throw new InvalidOperationException(port + " is taken");
             string board = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Board.exe");
-            socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + Port + ",raw,echo=0 \"EXEC:mono " + board + "\"")
+            socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + port + ",raw,echo=0 \"EXEC:mono " + board + "\"")
             {
                 UseShellExecute = false,
             });
-            for (int i = 0; i < 100 && !File.Exists(Port); i++)
+            for (int i = 0; i < 100 && !File.Exists(port); i++)
                 Thread.Sleep(50);
         }
 

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TH.WinComponents;
+using USB_VFO_Controller.Properties;
 using Xunit;
 
 namespace USB_VFO_Controller.Tests
@@ -140,6 +141,21 @@ namespace USB_VFO_Controller.Tests
                 ListBox results = Find<ListBox>(main, "ADResultslistBox");
                 WaitFor(() => results.Items.Count == 3);
                 Assert.Equal(new[] { "00 - 0000", "01 - 0011", "02 - 0022" }, results.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void AutoConnectAtStartOpensOneOfTwoBoards()
+        {
+            using (new BoardLine())
+            using (new BoardLine("/dev/ttyACM98"))
+            {
+                Settings.Default.GlobalAutoConnect = true;
+                USBVFO main = null;
+                // No DDS is saved yet, so the connection asks for one.
+                Dismiss(() => main = Start());
+                Assert.True(Find<Led>(main, "connectLED").Active);
+                main.Close();
             }
         }
 
