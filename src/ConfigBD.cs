@@ -271,10 +271,9 @@ namespace USB_VFO_Controller
                 }
 
                 BDcfgtimer1.Enabled = false;
+                return;
             }
 
-            // The counter still goes up on the tick that decodes a reply. If that tick is the
-            // 32nd, the timeout message appears even though the decode worked.
             tmrcount++;
             // 32 ticks × 50 ms = 1.6 s. Because the check is ==, the count must reach exactly 32.
             if (tmrcount == 32)   // 50mS intervals, 1.6 Second timeout...
