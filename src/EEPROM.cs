@@ -177,7 +177,7 @@ namespace USB_VFO_Controller
             // EERDtimer
             // 
             this.EERDtimer.Interval = 50;
-            this.EERDtimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.EERDtimer.Tick += new System.EventHandler(this.EERDtimer_Tick);
             // 
             // EEPROM
             // 
@@ -400,7 +400,7 @@ namespace USB_VFO_Controller
         /// timer is disabled and that tick is not counted. UsbRespState 2 together with code 125
         /// means the reply is ready, and resetting the state to 0 consumes it.
         /// </summary>
-        private void timer1_Tick(object sender, System.EventArgs e)
+        private void EERDtimer_Tick(object sender, System.EventArgs e)
         {
             if (USBVFO.UsbRespState == 2 && USBVFO.usbRetData[4] == 125)
             {
