@@ -206,8 +206,7 @@ namespace USB_VFO_Controller
             {
                 // Clears the reply state so the same reply is not decoded again on the next tick.
                 USBVFO.UsbRespState = 0;
-                byte tempData = USBVFO.usbRetData[0];
-                switch (tempData)
+                switch (USBVFO.usbRetData[0])
                 {
                     case 0x01:
                         HWIDtextBox.Text = "995x Proto";

@@ -170,8 +170,7 @@ namespace USB_VFO_Controller
 
         void FreqBox_MouseWheel(object sender, MouseEventArgs e)
         {
-            int x = e.Delta;
-            if (x < 0) changeFreq(0, e.X);
+            if (e.Delta < 0) changeFreq(0, e.X);
             else changeFreq(1, e.X);
         }
 
@@ -271,8 +270,7 @@ namespace USB_VFO_Controller
                 // In the other PIC mode the board takes the raw frequency in Hz as hex instead of
                 // a tuning word, with command byte 79; RIT, offsets and the multiplier are not
                 // applied here.
-                long tmpval = ddsoff + FreqBase;
-                cmdwork = Convert.ToString(tmpval, 16);
+                cmdwork = Convert.ToString(ddsoff + FreqBase, 16);
                 ByteSent.Text = "";
                 // If the hex frequency ever exceeds eight digits, paddcnt goes negative and the
                 // post-decrement loop never reaches zero.
@@ -288,9 +286,7 @@ namespace USB_VFO_Controller
         private void Atten_Update()
         {
             // The bar steps in half-decibels, so bar value 63 reads 31.5 dB.
-            float temp = 2;    // half-steps fo atten
-
-            AttenLabel.Text = (AttenBar.Value / temp).ToString() + " dB";
+            AttenLabel.Text = (AttenBar.Value / 2f).ToString() + " dB";
             ByteSent.Text = AttenBar.Value.ToString("X");
             if (ByteSent.Text.Length < 2) ByteSent.Text = "0" + ByteSent.Text;
 
@@ -383,8 +379,7 @@ namespace USB_VFO_Controller
                 eepromRdata = 0xff;
                 // Byte 4 of a reply echoes the command byte and decides how the other bytes are
                 // read.
-                byte x = usbRetData[4];
-                switch (x)
+                switch (usbRetData[4])
                 {
                     case 0x7D:  // EEPROM data
                         eepromRdata = usbRetData[2];
@@ -971,7 +966,6 @@ namespace USB_VFO_Controller
 
         public void prepareDDSInit()
         {
-            string M;
             int tmpval;
             if (ControlWord == "83")
             {
@@ -983,10 +977,9 @@ namespace USB_VFO_Controller
             {
                 tmpval = ClkM;
             }
-            M = tmpval.ToString("X2");
             // Same five-byte layout as the other frames: multiplier byte, three zero bytes,
             // control word.
-            outString = M + "000000" + ControlWord;
+            outString = tmpval.ToString("X2") + "000000" + ControlWord;
         }
 
         private void AttenBar_Scroll(object sender, EventArgs e)

@@ -129,8 +129,7 @@ namespace USBDETECTOR
             if (m.Msg == WM_DEVICECHANGE)
             {
               
-                IntPtr tmp = m.WParam;
-                switch (tmp.ToInt32())
+                switch (m.WParam.ToInt32())
                 {
                     // DBT_DEVNODES_CHANGED is reported as an arrival. It fires on any device tree
                     // change, including removals, so DeviceArrived can be raised more than once
