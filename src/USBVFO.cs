@@ -214,7 +214,7 @@ namespace USB_VFO_Controller
             // kHz steps) plus the fine offset in Hz, which is Pfreq minus its midpoint, divided by
             // 1000. Example on 40 M: base 7000000, scroll 40, Pfreq 1250 gives 7000 + 40 + 0.250 =
             // "7040.250".
-            FreqBox.Text = ((float)((FreqBase / 1000) + FreqScroll.Value) + (float)(Pfreq.Value - (Pfreq.Maximum - Pfreq.Minimum) / 2) / 1000d).ToString("F3");
+            FreqBox.Text = ((FreqBase / 1000) + FreqScroll.Value + (Pfreq.Value - (Pfreq.Maximum - Pfreq.Minimum) / 2) / 1000d).ToString("F3");
             // Offset from FreqBase in Hz. Pfreq is centred, so its midpoint means zero fine
             // offset; the 60 M band narrows Pfreq to 500..1500 and the midpoint formula then gives
             // 500, not 1000.
@@ -224,7 +224,7 @@ namespace USB_VFO_Controller
                 // Tuning word per Hz is No / (DDSclock * ClkM). Example: No = 2^32, clock 30 MHz,
                 // ClkM 6 gives 2^32 / 180e6, about 23.86 per Hz, so 7.04 MHz gives a word of about
                 // 0x0A03C6A0 (decimal 167,...).
-                double ddswork1 = (double)No / (double)((DDSclock * ClkM));
+                double ddswork1 = (double)No / (DDSclock * ClkM);
 
                 double ddswork2;
                 // The transmit path uses only TxOffset; RIT and RxOffset apply only while
@@ -344,7 +344,7 @@ namespace USB_VFO_Controller
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
