@@ -270,12 +270,12 @@ namespace USB_VFO_Controller
         {
             mainform = (USBVFO)this.Owner;
             USBVFO.cmdwork = "00";
-            string i = System.Convert.ToString(USBVFO.eepromAdr, 16);
-            if (i.Length < 2)
+            string hex = System.Convert.ToString(USBVFO.eepromAdr, 16);
+            if (hex.Length < 2)
             {
                 USBVFO.cmdwork += "0";
             }
-            USBVFO.cmdwork += i;
+            USBVFO.cmdwork += hex;
             USBVFO.cmdwork += "00007D";
             USBVFO.outString = USBVFO.cmdwork;
             mainform.sendData();
@@ -298,18 +298,18 @@ namespace USB_VFO_Controller
         {
             mainform = (USBVFO)this.Owner;
             USBVFO.cmdwork = "02";
-            string i = System.Convert.ToString(USBVFO.eepromAdr, 16);
-            if (i.Length < 2)
+            string hex = System.Convert.ToString(USBVFO.eepromAdr, 16);
+            if (hex.Length < 2)
             {
                 USBVFO.cmdwork += "0";
             }
-            USBVFO.cmdwork += i;
-            i = System.Convert.ToString(USBVFO.eepromWdata, 16);
-            if (i.Length < 2)
+            USBVFO.cmdwork += hex;
+            hex = System.Convert.ToString(USBVFO.eepromWdata, 16);
+            if (hex.Length < 2)
             {
                 USBVFO.cmdwork += "0";
             }
-            USBVFO.cmdwork += i;
+            USBVFO.cmdwork += hex;
             USBVFO.cmdwork += "007D";
             USBVFO.outString = USBVFO.cmdwork;
             mainform.sendData();

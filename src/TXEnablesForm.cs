@@ -200,7 +200,7 @@ namespace USB_VFO_Controller
         {
             // Owner must be the USBVFO form, or this cast throws and nothing is sent.
             mainform = (USBVFO)this.Owner;
-            string i;
+            string hex;
             if (TXHWupd == 1)
             {
                 if (TxHwcheckBox.Checked)
@@ -214,17 +214,17 @@ namespace USB_VFO_Controller
                 }
                 // Board_state goes out as two hex digits followed by "000000FD", e.g. 5 gives
                 // "05000000FD"; a value above 0xFF would give a longer command.
-                i = System.Convert.ToString(USBVFO.Board_state, 16);
-                if (i.Length < 2)
+                hex = System.Convert.ToString(USBVFO.Board_state, 16);
+                if (hex.Length < 2)
                 {
-                    i = "0" + i;
+                    hex = "0" + hex;
                 }
-                if (i.Length < 2)
+                if (hex.Length < 2)
                 {
-                    i = "0" + i;
+                    hex = "0" + hex;
                 }
-                i += "000000FD";
-                USBVFO.outString = i;
+                hex += "000000FD";
+                USBVFO.outString = hex;
                 mainform.sendData();
             }
             // The USB and serial bits are sent together with TxPinHW in one command.
@@ -248,31 +248,31 @@ namespace USB_VFO_Controller
                 {
                     USBVFO.TxPins &= 191;
                 }
-                i = System.Convert.ToString(USBVFO.TxPins, 16);
-                string j = "";
-                if (i.Length == 0)
+                hex = System.Convert.ToString(USBVFO.TxPins, 16);
+                string frame = "";
+                if (hex.Length == 0)
                 {
-                    j += "00";
+                    frame += "00";
                 }
-                if (i.Length == 1)
+                if (hex.Length == 1)
                 {
-                    j += "0";
+                    frame += "0";
                 }
-                j += i;
+                frame += hex;
                 // TxPinHW is appended unpadded, so the inserts at index 2 left-pad it to two
                 // digits, e.g. TxPins 0xC0 and TxPinHW 3 give "C003" and then "C0030000FC".
-                i = System.Convert.ToString(USBVFO.TxPinHW, 16);
-                j += i;
-                if (j.Length < 4)
+                hex = System.Convert.ToString(USBVFO.TxPinHW, 16);
+                frame += hex;
+                if (frame.Length < 4)
                 {
-                    j = j.Insert(2, "0");
+                    frame = frame.Insert(2, "0");
                 }
-                if (j.Length < 4)
+                if (frame.Length < 4)
                 {
-                    j = j.Insert(2, "0");
+                    frame = frame.Insert(2, "0");
                 }
-                j += "0000FC";
-                USBVFO.outString = j;
+                frame += "0000FC";
+                USBVFO.outString = frame;
                 mainform.sendData();
             }
         }

@@ -1090,12 +1090,12 @@ namespace USB_VFO_Controller
             // Only ports whose PnP ID contains "USB" are considered; with auto-connect enabled, the
             // first one that opens is kept.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_SerialPort");  // WMI namespace
-            foreach (ManagementObject ComPort in searcher.Get())                // device descriptor in WMI namespace
+            foreach (ManagementObject device in searcher.Get())                // device descriptor in WMI namespace
             {
-                devName = Convert.ToString(ComPort.GetPropertyValue("PNPDeviceID"));
+                devName = Convert.ToString(device.GetPropertyValue("PNPDeviceID"));
                 if (devName.Contains("USB"))
                 {
-                    devName = Convert.ToString(ComPort.GetPropertyValue("Name"));
+                    devName = Convert.ToString(device.GetPropertyValue("Name"));
                     if (devName.Contains("COM"))
                     {
                         // Takes the number from a name like "USB Serial Port (COM7)"; with no
