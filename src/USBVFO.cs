@@ -83,7 +83,7 @@ namespace USB_VFO_Controller
             USBDetector = new USBDetector(this);
             USBDetector.DeviceArrived += new USBDetectorEventHandler(OnUSBArrived);
 
-            for (int i = 0; i < 12; i++) ScIndex[i] = 0;
+            for (int i = 0; i < ScIndex.Length; i++) ScIndex[i] = 0;
 
             FreqScroll.Minimum = 0;
             FreqScroll.Maximum = 200000;
